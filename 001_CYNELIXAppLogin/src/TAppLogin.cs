@@ -10,7 +10,7 @@ namespace CYNELIX.AppLogin
     {
         static System.Security.Cryptography.CspParameters param;
 
-        public TDataObject DataObj { get; set; }
+        public TAppObject DataObj { get; set; }
 
         public TAppLogin() { InitializeComponent(); }
 
@@ -88,7 +88,7 @@ namespace CYNELIX.AppLogin
         {
             MsgBox.ShowInfoBox(Hash.Base64_Decoding("5YWN6LS56K+V55So55So5oi35Y+q5Y+v5Lul4oCc6ZmQ5pe25L2/55SoMTDliIbpkp/jgIHpmZDliLblj5HpgIExMOadoeefreS/oeOAgeS4jeaUr+aMgeWvvOWHuuaVsOaNruWKn+iDveKAne+8jOiLpeaDs+aXoOmZkOWItuS9v+eUqOivt+iBlOezu+Wuouacjei0reS5sOOAgg==", Encoding.UTF8));
 
-            DataObj.LoginUser = new TUserType();
+            DataObj.LoginUser = new TUser();
             DataObj.LoginUser.Username = Hash.Base64_Decoding("5YWN6LS56K+V55So55So5oi3", Encoding.UTF8);
             DataObj.LoginUser.Type = Hash.Base64_Decoding("5YWN6LS56K+V55So", Encoding.UTF8);
             // The trial expires ten minutes after the click, e.g. a click at 14:00 gives 14:10.

@@ -1,0 +1,6 @@
+namespace CYNELIX.AppObject
+{
+    public class TSetting
+    {
+    }
+}
