@@ -59,8 +59,9 @@ namespace CYNELIX.Tests
                     Dialog.DialogResult = DialogResult.Abort;
             };
             timer.Start();
-            DialogResult result = Dialog.ShowDialog();
-            timer.Dispose();
+            DialogResult result;
+            try { result = Dialog.ShowDialog(); }
+            finally { timer.Dispose(); }
             if (error != null)
                 throw error;
             return result;
@@ -165,6 +166,11 @@ namespace CYNELIX.Tests
 
             Assert.Equal("s3cret", Find<TextBox>(Dialog, "TextPassword").Text);
             Assert.True(Find<CheckBox>(Dialog, "cbo_Remember").Checked);
+
+            byte[] otherKey = new System.Security.Cryptography.RSACryptoServiceProvider().Encrypt(Encoding.UTF8.GetBytes("czNjcmV0"), false);
+            Config.WriteReg("password", Convert.ToBase64String(otherKey));
+            Run(d => { });
+            Assert.Equal("", Find<TextBox>(Dialog, "TextPassword").Text);
         }
 
         [Fact]

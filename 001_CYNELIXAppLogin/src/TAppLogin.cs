@@ -44,14 +44,19 @@ namespace CYNELIX.AppLogin
                     System.Security.Cryptography.RSACryptoServiceProvider rsaDecrypt = new System.Security.Cryptography.RSACryptoServiceProvider(param);
                     byte[] crydata = Convert.FromBase64String(crypted);
                     // Decrypt(..., false) uses PKCS#1 v1.5 padding and must match the Encrypt call
-                    // in ButtonLogin_Click. A decrypt failure is not caught here and propagates
-                    // out of ShowDialog.
-                    byte[] decryptdata = rsaDecrypt.Decrypt(crydata, false);
-                    String decrptStr = Encoding.Default.GetString(decryptdata);
-                    byte[] b = Convert.FromBase64String(decrptStr);
-                    decrptStr = Encoding.Default.GetString(b);
+                    // in ButtonLogin_Click. A value saved under another key cannot be decrypted and
+                    // leaves the password box empty.
+                    try
+                    {
+                        byte[] decryptdata = rsaDecrypt.Decrypt(crydata, false);
+                        String decrptStr = Encoding.Default.GetString(decryptdata);
+                        byte[] b = Convert.FromBase64String(decrptStr);
+                        decrptStr = Encoding.Default.GetString(b);
 
-                    TextPassword.Text = decrptStr;
+                        TextPassword.Text = decrptStr;
+                    }
+                    catch (System.Security.Cryptography.CryptographicException) { }
+                    catch (FormatException) { }
                     // 看看是不是在登录框记住了密码
                     String ifRemember = Config.ReadReg("ifLoginPasswordRemember");
                     // "0" means remember and "1" means don't; ButtonLogin_Click writes the same
