@@ -18,7 +18,7 @@ namespace CYNELIX.AppLogin
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TAppLogin));
             this.ImageLogo = new System.Windows.Forms.PictureBox();
             this.GroupBoxLogin = new System.Windows.Forms.GroupBox();
-            this.cbo_Remember = new System.Windows.Forms.CheckBox();
+            this.CheckBoxRemember = new System.Windows.Forms.CheckBox();
             this.LinkLabelForgotPassword = new System.Windows.Forms.LinkLabel();
             this.LinkLabelRegAccount = new System.Windows.Forms.LinkLabel();
             this.LinkLabelChangePassword = new System.Windows.Forms.LinkLabel();
@@ -46,7 +46,7 @@ namespace CYNELIX.AppLogin
             // 
             // GroupBoxLogin
             // 
-            this.GroupBoxLogin.Controls.Add(this.cbo_Remember);
+            this.GroupBoxLogin.Controls.Add(this.CheckBoxRemember);
             this.GroupBoxLogin.Controls.Add(this.LinkLabelForgotPassword);
             this.GroupBoxLogin.Controls.Add(this.LinkLabelRegAccount);
             this.GroupBoxLogin.Controls.Add(this.LinkLabelChangePassword);
@@ -60,15 +60,15 @@ namespace CYNELIX.AppLogin
             this.GroupBoxLogin.TabIndex = 0;
             this.GroupBoxLogin.TabStop = false;
             // 
-            // cbo_Remember
+            // CheckBoxRemember
             // 
-            this.cbo_Remember.AutoSize = true;
-            this.cbo_Remember.Location = new System.Drawing.Point(92, 74);
-            this.cbo_Remember.Name = "cbo_Remember";
-            this.cbo_Remember.Size = new System.Drawing.Size(72, 16);
-            this.cbo_Remember.TabIndex = 13;
-            this.cbo_Remember.Text = "记住密码";
-            this.cbo_Remember.UseVisualStyleBackColor = true;
+            this.CheckBoxRemember.AutoSize = true;
+            this.CheckBoxRemember.Location = new System.Drawing.Point(92, 74);
+            this.CheckBoxRemember.Name = "CheckBoxRemember";
+            this.CheckBoxRemember.Size = new System.Drawing.Size(72, 16);
+            this.CheckBoxRemember.TabIndex = 13;
+            this.CheckBoxRemember.Text = "记住密码";
+            this.CheckBoxRemember.UseVisualStyleBackColor = true;
             // 
             // LinkLabelForgotPassword
             // 
@@ -219,7 +219,7 @@ namespace CYNELIX.AppLogin
         private System.Windows.Forms.Button ButtonTry;
         private System.Windows.Forms.LinkLabel LinkLabelRegAccount;
         private System.Windows.Forms.LinkLabel LinkLabelForgotPassword;
-        private System.Windows.Forms.CheckBox cbo_Remember;
+        private System.Windows.Forms.CheckBox CheckBoxRemember;
         private Sunisoft.IrisSkin.SkinEngine SkinEngine;
     }
 }

@@ -49,11 +49,11 @@ namespace CYNELIX.AppLogin
                     try
                     {
                         byte[] decryptdata = rsaDecrypt.Decrypt(crydata, false);
-                        String decrptStr = Encoding.Default.GetString(decryptdata);
-                        byte[] b = Convert.FromBase64String(decrptStr);
-                        decrptStr = Encoding.Default.GetString(b);
+                        String decryptStr = Encoding.Default.GetString(decryptdata);
+                        byte[] b = Convert.FromBase64String(decryptStr);
+                        decryptStr = Encoding.Default.GetString(b);
 
-                        TextPassword.Text = decrptStr;
+                        TextPassword.Text = decryptStr;
                     }
                     catch (System.Security.Cryptography.CryptographicException) { }
                     catch (FormatException) { }
@@ -63,11 +63,11 @@ namespace CYNELIX.AppLogin
                     // values.
                     if (ifRemember == "0")
                     {
-                        cbo_Remember.Checked = true;
+                        CheckBoxRemember.Checked = true;
                     }
                     else
                     {
-                        cbo_Remember.Checked = false;
+                        CheckBoxRemember.Checked = false;
                     }
                 }
             }
@@ -118,19 +118,19 @@ namespace CYNELIX.AppLogin
             }
             // The password is saved or cleared before Login is called, so this happens even when
             // the login is then rejected.
-            if (cbo_Remember.Checked == true)
+            if (CheckBoxRemember.Checked == true)
             {
                 // 密码加密
                 String encodingPassword = BinHash.Base64_Encoding(TextPassword.Text, Encoding.UTF8);
                 param = new System.Security.Cryptography.CspParameters();
                 param.KeyContainerName = "bfbqf";
 
-                System.Security.Cryptography.RSACryptoServiceProvider rsaDecrypt = new System.Security.Cryptography.RSACryptoServiceProvider(param);
+                System.Security.Cryptography.RSACryptoServiceProvider rsaEncrypt = new System.Security.Cryptography.RSACryptoServiceProvider(param);
                 // RSA with v1.5 padding takes at most key bytes minus 11. With a 1024-bit key that
                 // is 117 bytes. A 16-character password is at most 48 UTF-8 bytes, which becomes
                 // 64 Base64 characters.
                 byte[] src = Encoding.Default.GetBytes(encodingPassword);
-                byte[] crydata = rsaDecrypt.Encrypt(src, false);
+                byte[] crydata = rsaEncrypt.Encrypt(src, false);
 
                 Config.WriteReg("password", Convert.ToBase64String(crydata));
                 // 密码加密结束

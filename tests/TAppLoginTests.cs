@@ -154,7 +154,7 @@ namespace CYNELIX.Tests
             Run(d =>
             {
                 Fill(d, "bob", "s3cret");
-                Find<CheckBox>(d, "cbo_Remember").Checked = true;
+                Find<CheckBox>(d, "CheckBoxRemember").Checked = true;
                 Find<Button>(d, "ButtonLogin").PerformClick();
             });
             string stored = Config.ReadReg("password");
@@ -165,7 +165,7 @@ namespace CYNELIX.Tests
             Run(d => { });
 
             Assert.Equal("s3cret", Find<TextBox>(Dialog, "TextPassword").Text);
-            Assert.True(Find<CheckBox>(Dialog, "cbo_Remember").Checked);
+            Assert.True(Find<CheckBox>(Dialog, "CheckBoxRemember").Checked);
 
             byte[] otherKey = new System.Security.Cryptography.RSACryptoServiceProvider().Encrypt(Encoding.UTF8.GetBytes("czNjcmV0"), false);
             Config.WriteReg("password", Convert.ToBase64String(otherKey));
