@@ -77,7 +77,7 @@ namespace CYNELIX.AppLogin
                 Environment.Exit(0);
             }
 
-            return (base.ShowDialog());
+            return base.ShowDialog();
         }
 
         private void TAppLogin_Shown(object sender, EventArgs e)
@@ -118,7 +118,7 @@ namespace CYNELIX.AppLogin
             }
             // The password is saved or cleared before Login is called, so this happens even when
             // the login is then rejected.
-            if (CheckBoxRemember.Checked == true)
+            if (CheckBoxRemember.Checked)
             {
                 // 密码加密
                 String encodingPassword = BinHash.Base64_Encoding(TextPassword.Text, Encoding.UTF8);
